@@ -17,6 +17,8 @@ namespace XmlToGDFF.Views
             InitializeComponent();
 
             this.MainVM = new MainViewModel();
+            // Mono's BindingSource does not pass PropertyChanged on to the bound controls.
+            this.MainVM.PropertyChanged += (s, e) => this.VMBS.ResetBindings(false);
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -37,16 +39,18 @@ namespace XmlToGDFF.Views
             // Clear first because InitUI runs again after an import, and WinForms throws when a
             // second binding targets the same control property.
             this.TransDefsCombo.DataBindings.Clear();
-            this.TransDefsCombo.DataBindings.Add("SelectedValue", this.VMBS, "TransformDefinitionFileName", false, DataSourceUpdateMode.OnPropertyChanged);
+            // A null DataSourceNullValue and a string.Empty nullValue keep Mono from writing DBNull or an
+            // empty source file name back into the view model while the bindings are added.
+            this.TransDefsCombo.DataBindings.Add(new Binding("SelectedValue", this.VMBS, "TransformDefinitionFileName", false, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
 
             this.UsedSalaryLookupTB.DataBindings.Clear();
             this.UsedSalaryLookupTB.DataBindings.Add("Text", this.VMBS, "UsedSalaryFileName", false, DataSourceUpdateMode.OnPropertyChanged);
 
             this.SourceFileTB.DataBindings.Clear();
-            this.SourceFileTB.DataBindings.Add("Text", this.VMBS, "SourceFileName", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.SourceFileTB.DataBindings.Add("Text", this.VMBS, "SourceFileName", false, DataSourceUpdateMode.OnPropertyChanged, string.Empty);
 
             this.DestFileTB.DataBindings.Clear();
-            this.DestFileTB.DataBindings.Add("Text", this.VMBS, "DestinationFileName", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.DestFileTB.DataBindings.Add("Text", this.VMBS, "DestinationFileName", false, DataSourceUpdateMode.OnPropertyChanged, string.Empty);
 
             // Set after the bindings so the combo shows the first definition. With no definitions
             // found this is null and nothing is selected.
