@@ -39,8 +39,9 @@ namespace XmlToGDFF.Views
             // Clear first because InitUI runs again after an import, and WinForms throws when a
             // second binding targets the same control property.
             this.TransDefsCombo.DataBindings.Clear();
-            // A null DataSourceNullValue and a string.Empty nullValue keep Mono from writing DBNull or an
-            // empty source file name back into the view model while the bindings are added.
+            // Mono writes a control's empty value back into the view model when a binding is added: a
+            // null DataSourceNullValue here, and a string.Empty nullValue on the text boxes below, keep
+            // DBNull and an empty file name out of it.
             this.TransDefsCombo.DataBindings.Add(new Binding("SelectedValue", this.VMBS, "TransformDefinitionFileName", false, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
 
             this.UsedSalaryLookupTB.DataBindings.Clear();
