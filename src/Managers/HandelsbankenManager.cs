@@ -104,9 +104,9 @@ namespace XmlToGDFF.Managers
             // TransactionAmount at 0 without error.
             if (double.TryParse(amountString.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out tmpAmount))
             {
-                // Converts to hundredths and truncates rather than rounds, e.g. 1234.50 becomes
-                // 123450; a binary rounding error such as 0.29*100 = 28.999... would give 28.
-                result.TransactionAmount = Convert.ToInt64(Math.Truncate(tmpAmount * 100));
+                // Converts to hundredths and rounds, e.g. 1234.50 becomes 123450, so that a binary
+                // rounding error such as 0.29*100 = 28.999... still gives 29.
+                result.TransactionAmount = Convert.ToInt64(Math.Round(tmpAmount * 100));
             }
 
 
@@ -130,8 +130,8 @@ namespace XmlToGDFF.Managers
             // Transaction Category
             string catPath = "PmtTpInf/CtgyPurp/Cd".ApplyNameSpace();
             var catElement = baseNode.XPathSelectElements(catPath, nsm).FirstOrDefault();
-            // Throws a NullReferenceException when the payment block has no category purpose code.
-            result.TransactionCategory = catElement.Value.ToString().TransactionCategoryFromPurpose();
+            // A payment block with no category purpose code falls back to the default category.
+            result.TransactionCategory = (catElement?.Value.ToString()).TransactionCategoryFromPurpose();
 
 
 

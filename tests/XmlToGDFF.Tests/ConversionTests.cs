@@ -43,6 +43,21 @@ namespace XmlToGDFF.Tests
         }
 
         [Fact]
+        public void AmountIsRoundedToHundredthsAndMissingCategoryIsBankgiro()
+        {
+            var source = ChangedSource(x =>
+            {
+                x.Descendants(Ns + "InstdAmt").First().Value = "0.29";
+                x.Descendants(Ns + "PmtTpInf").First().Remove();
+            });
+
+            var lines = Convert(source, Lookup);
+
+            Assert.Equal("TR,MSG2026120001ABC,20261215,SE,,9900,56781234,0,29,SEK,GIR,01,BKG,12345678,,,Akeriet AB                         ,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,1234567890", lines[1]);
+            Assert.Equal("FT,3,5,2510029", lines[4]);
+        }
+
+        [Fact]
         public void SalaryIdNotInLookupIsAnError()
         {
             var ex = Assert.Throws<Exception>(() => Convert(Path.Combine("Data", "pain001.xml"), new SalaryLookup()));
