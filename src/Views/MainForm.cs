@@ -172,14 +172,15 @@ namespace XmlToGDFF.Views
                     if(System.IO.File.Exists(destfile))
                     {
                         var result = MessageBox.Show($"Filen {destfile} finns redan. Vill du ersätta den?", "Bekräfta", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                        // Declining skips just that file.
                         if (result != DialogResult.Yes)
                             continue;
-
-                        // File.Copy without overwrite throws if the target exists, so the old file
-                        // is deleted only after the user confirms. Declining skips just that file.
-                        System.IO.File.Delete(destfile);
                     }
-                    System.IO.File.Copy(file, destfile);
+                    // The copy overwrites the old file rather than deleting it first, so a copy that
+                    // cannot start keeps it. A file chosen in the settings folder itself is already in
+                    // place: copied onto itself it would be emptied.
+                    if (System.IO.Path.GetFullPath(file) != System.IO.Path.GetFullPath(destfile))
+                        System.IO.File.Copy(file, destfile, true);
                 }
                 // Reloads the definition list so imported files appear, which also resets the
                 // selection to the first definition.
