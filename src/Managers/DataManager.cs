@@ -22,7 +22,7 @@ namespace XmlToGDFF.Managers
                 var folder = AssemblyInfo.ExeDirectory;
                 if (!FilePrivileges.SetDirectoryAccessControl(folder))
                 {
-                    folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "DraraLix", "D-Flow File Transform");
+                    folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), AppConstants.CompanyFolderName, AppConstants.AppFolderName);
                     if (!Directory.Exists(folder))
                         Directory.CreateDirectory(folder);
                 }

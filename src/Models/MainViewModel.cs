@@ -75,7 +75,7 @@ namespace XmlToGDFF.Models
                     _source_file = value;
                     FirePropertyChanged();
                     // generate Destination File Name
-                    var dest_folder = Path.Combine("", Path.GetDirectoryName(SourceFileName), "Omvandlade" );
+                    var dest_folder = Path.Combine("", Path.GetDirectoryName(SourceFileName), AppConstants.ProcessedFolderName );
                     if(!Directory.Exists(dest_folder))
                     {
                         // Setting a source file creates the "Omvandlade" folder as a side effect.
