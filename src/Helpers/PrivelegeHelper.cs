@@ -27,8 +27,7 @@ namespace XmlToGDFF.Helpers
         {
             System.Security.Principal.WindowsIdentity identity = System.Security.Principal.WindowsIdentity.GetCurrent();
             System.Security.Principal.WindowsPrincipal principal = new System.Security.Principal.WindowsPrincipal(identity);
-            bool result = principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
-            return result;
+            return principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
         }
     }
 }

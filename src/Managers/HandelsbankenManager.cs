@@ -54,13 +54,9 @@ namespace XmlToGDFF.Managers
         public static TransactionRow TransactionFrom(XElement baseNode, XElement paymentNode, XmlNamespaceManager nsm, TransformDefinition definition, SalaryLookup salaryLookup, string originatorsRef)
         {
             TransactionRow result = new TransactionRow();
-            //PmtInfId
-            string value = "PmtInfId";
-            var PmtInfId = baseNode.XPathSelectElements(value.ApplyNameSpace(), nsm)?.FirstOrDefault()?.Value;
 
             //ReqdExctnDt
-            string valueDate = "ReqdExctnDt";
-            var reqExecDateString = baseNode.XPathSelectElements(valueDate.ApplyNameSpace(), nsm)?.FirstOrDefault()?.Value;
+            var reqExecDateString = baseNode.XPathSelectElements("ReqdExctnDt".ApplyNameSpace(), nsm)?.FirstOrDefault()?.Value;
             // The cast throws when ReqdExctnDt is missing or unparseable, so a bad date stops the
             // whole file.
             result.ValueDate = (System.DateTime)(reqExecDateString.NullableDateFromString());
@@ -89,7 +85,7 @@ namespace XmlToGDFF.Managers
 
             // Amount
             string amountPath = "Amt/InstdAmt";
-            var amountElement = (XElement)paymentNode.XPathSelectElements(amountPath.ApplyNameSpace(), nsm).FirstOrDefault();
+            var amountElement = paymentNode.XPathSelectElements(amountPath.ApplyNameSpace(), nsm).FirstOrDefault();
             if (amountElement == null) throw new Exception("Ingen nod för belopp hittades (" + amountPath + ")");
 
             XAttribute currencyAttr = amountElement.Attribute("Ccy");
@@ -131,7 +127,7 @@ namespace XmlToGDFF.Managers
             string catPath = "PmtTpInf/CtgyPurp/Cd".ApplyNameSpace();
             var catElement = baseNode.XPathSelectElements(catPath, nsm).FirstOrDefault();
             // A payment block with no category purpose code falls back to the default category.
-            result.TransactionCategory = (catElement?.Value.ToString()).TransactionCategoryFromPurpose();
+            result.TransactionCategory = (catElement?.Value).TransactionCategoryFromPurpose();
 
 
 
